@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class TimeManager : MonoBehaviour {
+
+	public static bool isTimerPaused;
+}
