@@ -35,8 +35,9 @@ public class level7Manager : MonoBehaviour {
 		}
 
 
-		// Completion is checked when Killed equals exactly 2; complete stops repeats.
-		if (mGameManager.Killed == 2 && !complete) 
+		// Once a GameManager is found, completion is checked when Killed equals exactly 2;
+		// complete stops repeats.
+		if (mGameManager && mGameManager.Killed == 2 && !complete) 
 		{
 			mGGameManager.levelComplete();
 			complete = true;		

@@ -257,10 +257,11 @@ public class LevelTests
 	{
 		GGameManager game = newGame ();
 		FlightSystem player = make<FlightSystem> ("Player");
-		GameManager kills = make<GameManager> ();
 		planActivator plan = make<planActivator> ();
 		make<level7Manager> ().mPlanActivator = plan;
+		// The flight kit's GameManager can appear after the scene starts.
 		Host.Run (Time.deltaTime);
+		GameManager kills = make<GameManager> ();
 		plan.defaut ();
 		kills.Killed = 1;
 		Host.Run (Time.deltaTime);
